@@ -1,0 +1,7 @@
+namespace PM_Data
+{
+    public class Data_ShipGirlCalc : IContainerCalcParent
+    {
+
+    }
+}

@@ -1,0 +1,6 @@
+namespace PM_Data
+{
+
+    public delegate Data DataWorker<Data>(byte[] DataArray);
+
+}
