@@ -119,7 +119,7 @@ namespace PM_Data
                 return;
 
             AdViewCount = packet.AdViewCount;
-            LastViewTime = packet.LastViewTime.Unspecified();
+            LastViewTime = packet.LastViewTime.Unspecified(PacketExtention.Zone);
             IsAdReceipt = packet.IsAdReceipt;
         }
 
@@ -129,7 +129,7 @@ namespace PM_Data
                 return;
 
             AdViewCount = packet.AdViewCount;
-            LastViewTime = packet.LastViewTime.Unspecified();
+            LastViewTime = packet.LastViewTime.Unspecified(PacketExtention.Zone);
             IsAdReceipt = packet.IsAdReceipt;
         }
 
@@ -183,44 +183,44 @@ namespace PM_Data
 
         public void Set_AddHeadCount(int Value)
         {
-            long tmp = Touch_Head + Value;
+            long tmp = (long)Touch_Head + Value;
 
             if (int.MaxValue < tmp)
                 Touch_Head = int.MaxValue;
-            else if (Touch_Head < 0)
+            else if (tmp < 0)
                 Touch_Head = 0;
             else
                 Touch_Head = (int)tmp;
         }
         public void Set_AddFaceCount(int Value)
         {
-            long tmp = Touch_Face + Value;
+            long tmp = (long)Touch_Face + Value;
 
             if (int.MaxValue < tmp)
                 Touch_Face = int.MaxValue;
-            else if (Touch_Face < 0)
+            else if (tmp < 0)
                 Touch_Face = 0;
             else
                 Touch_Face = (int)tmp;
         }
         public void Set_AddBreastCount(int Value)
         {
-            long tmp = Touch_Breast + Value;
+            long tmp = (long)Touch_Breast + Value;
 
             if (int.MaxValue < tmp)
                 Touch_Breast = int.MaxValue;
-            else if (Touch_Breast < 0)
+            else if (tmp < 0)
                 Touch_Breast = 0;
             else
                 Touch_Breast = (int)tmp;
         }
         public void Set_AddBodyCount(int Value)
         {
-            long tmp = Touch_Body + Value;
+            long tmp = (long)Touch_Body + Value;
 
             if (int.MaxValue < tmp)
                 Touch_Body = int.MaxValue;
-            else if (Touch_Body < 0)
+            else if (tmp < 0)
                 Touch_Body = 0;
             else
                 Touch_Body = (int)tmp;

@@ -21,11 +21,11 @@ namespace PM_Data
         public int Memory;        
         #endregion
         #region Error
-        [JsonProperty("a")]
+        [JsonProperty("d")]
         public E_LogType LogType;
-        [JsonProperty("b")]
+        [JsonProperty("e")]
         public string Message; //에러 메세지
-        [JsonProperty("c")]
+        [JsonProperty("f")]
         public string StackTrace; //에러 상세 데이터
         #endregion
         #endregion

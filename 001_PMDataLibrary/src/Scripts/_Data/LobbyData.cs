@@ -249,7 +249,7 @@ namespace PM_Data
             this.DCPercent = packet.DCPercent;
             this.CostType = packet.CostType;
             this.CostBase_Int = packet.CostBase_Int;
-            Mono.Math.BigInteger.TryParse(packet.CostBase_XInt, ref this.CostBase_XInt);
+            Mono.Math.BigInteger.TryParse(packet.CostBase_XInt, out this.CostBase_XInt);
             this.IsPowCount = packet.IsPowCount;
             this.CostLimitCount = packet.CostLimitCount;
             this.CostInterval = packet.CostInterval;
@@ -298,7 +298,7 @@ namespace PM_Data
             this.TranslucentSec = packet.TranslucentSec;
             this.BlackOutSec = packet.BlackOutSec;
             Mono.Math.BigInteger gasMileage = 0;
-            Mono.Math.BigInteger.TryParse(packet.GasMileage, ref gasMileage);
+            Mono.Math.BigInteger.TryParse(packet.GasMileage, out gasMileage);
             this.GasMileage = gasMileage;
             this.ADInterval = new TimeSpan(0,0, packet.ADIntervalSec);
             this.ADMaxCount = packet.ADMaxCount;	
