@@ -145,6 +145,9 @@ public class BattleTests
         store.Set_Reset();
         Assert.Equal((0f, (short)0, (short)3), ((float)store.GiftPR_ETSec, (short)store.Stack_1100001, (short)store.ResetCount));
         calc.Set_Clear();
+        Assert.False(store.IsStore_20001);
+        Assert.True(store.IsStore_40001);
+        store.IsStore_20001 = true;
         store.Set_Clear();
         Assert.False(store.IsStore_20001 || store.IsStore_40001);
         Assert.Equal((short)0, (short)store.ResetCount);

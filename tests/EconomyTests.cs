@@ -166,6 +166,8 @@ public class EconomyTests
         Assert.Equal(("1000", E_CostType.Crystal), (manager.LevelUpCost.ToString(), manager.LevelUpCostType));
         manager.ManagerLevel = 10;
         Assert.Equal("70", manager.LevelUpCost.ToString());
+        manager.ManagerLevel = 12;
+        Assert.Equal("11490", manager.LevelUpCost.ToString());
         manager.ManagerLevel = 15;
         Assert.Equal("700", manager.LevelUpCost.ToString());
         manager.ManagerLevel = 17;
