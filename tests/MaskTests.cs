@@ -29,7 +29,7 @@ public class MaskTests
         Assert.True(i == 7 && 7 == i && b == true);
         Assert.False(i != 7 || d == 1.0 || b == false);
         Assert.Equal("7", i.ToString());
-        Assert.Equal(-123.25, (double)new MaskDouble(-123.25));
+        Assert.Equal(-123.456789012345, (double)new MaskDouble(-123.456789012345));
         Assert.Equal(0, (int)default(MaskInt));
         Assert.Equal(0.0, (double)default(MaskDouble));
     }
@@ -38,22 +38,24 @@ public class MaskTests
     public void Job1_TamperedValuesReportChanged()
     {
         Assert.False(new MaskInt(42).Changed);
-        Assert.True(Tamper(new MaskInt(42)).Changed);
-        Assert.True(Tamper(new MaskShort(42)).Changed);
-        Assert.True(Tamper(new MaskLong(42)).Changed);
-        Assert.True(Tamper(new MaskFloat(4.2f)).Changed);
-        Assert.True(Tamper(new MaskDouble(4.2)).Changed);
-        Assert.True(Tamper(new MaskBool(true)).Changed);
         Assert.False(new MaskDouble(4.2).Changed);
+        Assert.True(((MaskInt)Tamper(new MaskInt(42))).Changed);
+        Assert.True(((MaskShort)Tamper(new MaskShort(42))).Changed);
+        Assert.True(((MaskLong)Tamper(new MaskLong(42))).Changed);
+        Assert.True(((MaskFloat)Tamper(new MaskFloat(4.2f))).Changed);
+        Assert.True(((MaskDouble)Tamper(new MaskDouble(4.2))).Changed);
+        Assert.True(((MaskBool)Tamper(new MaskBool(true))).Changed);
     }
 
     // Flips the low byte of the first stored half, as a memory editor would.
-    static T Tamper<T>(T value) where T : struct
+    static object Tamper(object boxed)
     {
-        object boxed = value;
-        FieldInfo half = typeof(T).GetField("IValue01", BindingFlags.NonPublic | BindingFlags.Instance);
+        const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+        FieldInfo half = boxed.GetType().GetField("IValue01", flags) ?? boxed.GetType().GetField("Bits", flags);
         object stored = half.GetValue(boxed);
-        if (stored is byte b)
+        if (half.Name == "Bits")
+            stored = Tamper(stored);
+        else if (stored is byte b)
             stored = (byte)(b ^ 0x5A);
         else
         {
@@ -61,6 +63,6 @@ public class MaskTests
             low.SetValue(stored, (byte)((byte)low.GetValue(stored) ^ 0x5A));
         }
         half.SetValue(boxed, stored);
-        return (T)boxed;
+        return boxed;
     }
 }
