@@ -8,6 +8,8 @@ using Xunit;
 public class UserDataTests
 {
     static readonly DateTime Utc = new DateTime(2026, 3, 1, 20, 0, 0, DateTimeKind.Utc);
+    // Utc moved to the server's zone (+9)
+    static readonly DateTime ServerTime = new DateTime(2026, 3, 2, 5, 0, 0);
 
     [Fact]
     public void Job12_GoodsStringsCapsAndEvents()
@@ -63,23 +65,23 @@ public class UserDataTests
         var box = new User_PostBox();
         box.Set_Packet(JsonConvert.DeserializeObject<Packet_User_PostBox>("{\"a\":9,\"d\":3,\"f\":\"5000000000000\",\"g\":\"2026-03-01T20:00:00Z\",\"h\":null}"));
         Assert.Equal((9L, E_CostType.Crystal, "5000000000000"), ((long)box.IDX, box.CostType, box.Cost_XInt.ToString()));
-        Assert.Equal(new DateTime(2026, 3, 2, 5, 0, 0), box.RecordTime);
+        Assert.Equal(ServerTime, box.RecordTime);
         Assert.Equal(DateTimeKind.Unspecified, box.RecordTime.Value.Kind);
         Assert.Null(box.InvalidTime);
 
         var mail = new User_PostMail();
         mail.Set_Packet(new Packet_User_PostMail { IDX = 4, Str_Subject = "hi", RecordTime = Utc.ToLocalTime(), InvalidTime = new DateTime(2026, 3, 1) });
-        Assert.Equal((new DateTime(2026, 3, 2, 5, 0, 0), new DateTime(2026, 3, 1)), (mail.RecordTime.Value, mail.InvalidTime.Value));
+        Assert.Equal((ServerTime, new DateTime(2026, 3, 1)), (mail.RecordTime.Value, mail.InvalidTime.Value));
 
         var quest = new User_DailyQuest();
         quest.Set_Packet(new Packet_User_DailyQuest { Key_DailyQuest = 6, QuestValue = 3, RecordTime = Utc, IsReceipt = true });
-        Assert.Equal((6, 3, new DateTime(2026, 3, 2, 5, 0, 0), true), ((int)quest.Key_DailyQuest, (int)quest.QuestValue, quest.RecordTime.Value, quest.IsReceipt));
+        Assert.Equal((6, 3, ServerTime, true), ((int)quest.Key_DailyQuest, (int)quest.QuestValue, quest.RecordTime.Value, quest.IsReceipt));
 
         var ad = new User_AD();
         ad.Set_Packet(new Packet_User_AD { AdViewCount = 2, LastViewTime = Utc, IsAdReceipt = true });
-        Assert.Equal((2, new DateTime(2026, 3, 2, 5, 0, 0), true), ((byte)ad.Get_Packet().AdViewCount, ad.LastViewTime.Value, (bool)ad.IsAdReceipt));
+        Assert.Equal((2, ServerTime, true), ((byte)ad.Get_Packet().AdViewCount, ad.LastViewTime.Value, (bool)ad.IsAdReceipt));
         ad.Set_Packet(new Packet_User_AccountData { AdViewCount = 1, LastViewTime = Utc });
-        Assert.Equal(new DateTime(2026, 3, 2, 5, 0, 0), ad.LastViewTime);
+        Assert.Equal(ServerTime, ad.LastViewTime);
         ad.Set_Clear();
         Assert.Equal((0, (DateTime?)null), ((short)ad.AdViewCount, ad.LastViewTime));
     }
