@@ -86,6 +86,15 @@ public class EconomyTests
         // the grade of 1.9 is 54 levels: crossing the first and the second grade still costs 1.9 times more
         Assert.InRange(costs[1] / costs[0], 1.89, 1.91);
         Assert.InRange(costs[3] / costs[2], 1.89, 1.91);
+
+        // a rate of 1 or less keeps the cost flat: the global cost-down takes 10% once, however often the level changes
+        var flat = NewPlanet<Data_Planet>(1f);
+        flat.Unlock = true;
+        calc.Planet.OnReduceLvUpCostRate = () => 0.1f;
+        calc.OnChangedAbility(E_AbilityType.Glo_LvCost_PerDown);
+        flat.PlanetLevel = 2;
+        flat.PlanetLevel = 3;
+        Assert.Equal("45", flat.NowUpgradeCost.ToString());
     }
 
     [Fact]

@@ -94,10 +94,13 @@ public class UserDataTests
         Assert.Equal((3, true, false), (achieve.Get_Packet().Key_Achieve, achieve.Get_Packet().IsClear, achieve.Get_Packet().AckedClear));
 
         var spaceObject = new User_SpaceObject();
-        var objectPacket = new Packet_User_SpaceObject { IDX = 7, Lv = 1, HP = 50, PosX = 1.5f, PosY = -2f, RemainSec = 3f };
+        var objectPacket = new Packet_User_SpaceObject { IDX = 7, Lv = 3, HP = 50, PosX = 1.5f, PosY = -2f, RemainSec = 3f };
         spaceObject.Set_Packet(objectPacket);
         Assert.True(spaceObject.IsAdvent);
         Assert.Equal(JsonConvert.SerializeObject(objectPacket), JsonConvert.SerializeObject(spaceObject.Get_Packet()));
+        var nestedObject = new User_PartsObject.User_SpaceObject();
+        nestedObject.Set_Packet(objectPacket);
+        Assert.Equal(JsonConvert.SerializeObject(objectPacket), JsonConvert.SerializeObject(nestedObject.Get_Packet()));
         spaceObject.Set_PartsList(new Packet_User_PartsObjectList { PartsList = new List<Packet_User_PartsObject> { new Packet_User_PartsObject { Key_Serial = 2, HP = 9 }, null, new Packet_User_PartsObject { Key_Serial = 2, HP = 1 } } });
         var parts = spaceObject.Get_PartsList().PartsList;
         Assert.Equal((1, 2, 9), (parts.Count, parts[0].Key_Serial, parts[0].HP));

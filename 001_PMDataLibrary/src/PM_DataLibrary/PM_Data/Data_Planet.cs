@@ -507,8 +507,7 @@ namespace PM_Data
             else if (1f < UpgradeCostPercent) gradeLv = 767;
             else
             {
-                UpgradeCost = Global.Planet.Set_ConvertReduceLvUpCost(UpgradeCost);
-                NowUpgradeCost = UpgradeCost;
+                NowUpgradeCost = Global.Planet.Set_ConvertReduceLvUpCost(UpgradeCost);
 
 
                 return;

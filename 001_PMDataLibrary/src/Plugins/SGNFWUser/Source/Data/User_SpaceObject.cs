@@ -27,6 +27,7 @@ namespace PM_Data{
             if (packet == null) { return; }
 
             IDX         = packet.IDX;
+            Lv          = (short)packet.Lv;
             HP          = packet.HP;
             PosX        = packet.PosX;
             PosY        = packet.PosY;
