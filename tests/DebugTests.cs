@@ -31,11 +31,13 @@ public class DebugTests
             G_Debug.LogError("a", 1, "b");
             G_Debug.LogErrorFormat(context, "{0}-{1}", 3, 4);
             G_Debug.LogAssertion("assert");
+            G_Debug.LogAssertion("assert", 2);
+            G_Debug.LogAssertionFormat(context, "assert {0}", 3);
             G_Debug.LogException("Load", new InvalidOperationException("bad"));
             G_Debug.LogException("Load", null);
         });
-        Assert.Equal(new[] { "Warning: ▷ x", "Log: ▷ plain", "Error: ▷ a1b", "Error: ▷ 3-4", "Error: ▷ assert", "Error: ▶ Load" }, lines[..6]);
-        Assert.Equal("bad", lines[6]);
+        Assert.Equal(new[] { "Warning: ▷ x", "Log: ▷ plain", "Error: ▷ a1b", "Error: ▷ 3-4", "Error: ▷ assert", "Error: ▷ assert2", "Error: ▷ assert 3", "Error: ▶ Load" }, lines[..8]);
+        Assert.Equal("bad", lines[8]);
         Assert.True(G_Debug.isDebugBuild);
     }
 

@@ -554,12 +554,10 @@ public static class G_Debug
 
             case LogType.Error:
             case LogType.Exception:
+            case LogType.Assert:
 #pragma warning disable 0252
                 if (context == null) { Debug.LogError(mes); } else { Debug.LogError(mes, context); }
 #pragma warning restore 0252
-                break;
-
-            case LogType.Assert:
                 break;
         }
     }
@@ -582,12 +580,10 @@ public static class G_Debug
 
             case LogType.Error:
             case LogType.Exception:
+            case LogType.Assert:
 #pragma warning disable 0252
                 if (context == null) { Debug.LogErrorFormat(mes, args); } else { Debug.LogErrorFormat(context, mes, args); }
 #pragma warning restore 0252
-                break;
-
-            case LogType.Assert:
                 break;
         }
     }
