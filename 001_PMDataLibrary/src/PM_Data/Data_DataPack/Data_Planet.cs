@@ -519,28 +519,28 @@ namespace PM_Data
             // 계산식을 단순화하려면 자릿수가 충분히 커서 PowerCutting이 큰 배율 차이로 가능해야 하지만,
             // BigInteger에 pow 연산 시 억단위부터 런타임 자원 점유율이 확연히 튀는 현상이 발견되어
             // 강화단계 나누어 떨어지는 횟수와 나머지로 나누어 계산한다.
-            int qadotjr = aLevel / gradeLv;
-            int qadotjr2 = aLevel % gradeLv;
-            double eoazhwkd = aLevel / 50;
+            int modGrade = aLevel / gradeLv;
+            int modOver = aLevel % gradeLv;
+            double fiftyLevelSteps = aLevel / 50;
 
-            if (0 < qadotjr)
+            if (0 < modGrade)
             {
-                ulong ib = (ulong)(System.Math.Pow((float)UpgradeCostPercent, gradeLv - eoazhwkd) * 1000.0);
+                ulong percentNum = (ulong)(System.Math.Pow((float)UpgradeCostPercent, gradeLv - fiftyLevelSteps) * 1000.0);
 
-                if (qadotjr < 2)
-                    dLvUpCost = dLvUpCost * (BigInteger)ib / (BigInteger)1000;
+                if (modGrade < 2)
+                    dLvUpCost = dLvUpCost * (BigInteger)percentNum / (BigInteger)1000;
                 else
                 {
-                    BigInteger GA = (BigInteger)ib;
-                    GA = GA.Pow(qadotjr);
-                    BigInteger BGA = (BigInteger)1000;
-                    BGA = BGA.Pow(qadotjr);
-                    dLvUpCost = (dLvUpCost * GA) / BGA;
+                    BigInteger modPercentNum = (BigInteger)percentNum;
+                    modPercentNum = modPercentNum.Pow(modGrade);
+                    BigInteger modGradeNum = (BigInteger)1000;
+                    modGradeNum = modGradeNum.Pow(modGrade);
+                    dLvUpCost = (dLvUpCost * modPercentNum) / modGradeNum;
                 }           
             }
-            if (0 < qadotjr2)
+            if (0 < modOver)
             {
-                dLvUpCost = dLvUpCost * (BigInteger)(ulong)((System.Math.Pow((float)UpgradeCostPercent, qadotjr2 - eoazhwkd)) * 1000) / 1000;
+                dLvUpCost = dLvUpCost * (BigInteger)(ulong)((System.Math.Pow((float)UpgradeCostPercent, modOver - fiftyLevelSteps)) * 1000) / 1000;
             }
 
             if (Manager != null)

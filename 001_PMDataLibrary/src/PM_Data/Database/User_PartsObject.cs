@@ -105,10 +105,10 @@ namespace PM_Data{
 
                 for (int i = 0; i < PartsList.Count; i++)
                 {
-                    User_PartsObject yu = PartsList.Values[i];
-                    if (yu == null) { continue; }
+                    User_PartsObject parts = PartsList.Values[i];
+                    if (parts == null) { continue; }
 
-                    _PartsInfo.PartsList.Add(yu.Get_Packet());
+                    _PartsInfo.PartsList.Add(parts.Get_Packet());
                 }
 
                 return _PartsInfo;
