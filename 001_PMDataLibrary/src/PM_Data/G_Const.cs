@@ -10,7 +10,7 @@ namespace PM_Data
         public const int Precision = 1000;  //정밀도 값
         public const int PrecisionDotTwo = 10000;  //정밀도 값2    0.1% 20% => 2000
         public const int MaxCube = 99999; //큐브 맥스 값
-        public const int MaxScore = 2147483647; //Int 맥스값
+        public const int MaxScore = int.MaxValue; //Int 맥스값
         public const short MaxBSPoint = 1000; //전투함 수용 포인트
         public const float WormHoleScale = 0.3f;	//웜홀 크기
         public const int BattleShipAdventGalaxy = 3; //전투함 해금 갤럭시 번호

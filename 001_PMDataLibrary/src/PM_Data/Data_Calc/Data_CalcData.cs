@@ -241,7 +241,7 @@ namespace PM_Data
                     if (Parent.Skill.Get_WeaponInfo(_CurAttackType) != null)
                     {
                         float BasicCal = Force * (Parent.Skill.WeaponChargeTick * Parent.Skill.Get_WeaponInfo(_CurAttackType).DamageRate);
-                        float MoreCal = Parent.Skill.WeaponChargeTick * 0.05f;
+                        float MoreCal = Parent.Skill.WeaponChargeTick * G_ConstValue.ChargeAttackBonusCoefficient;
                         Dmg = (short)(BasicCal + (BasicCal * MoreCal));
                         Dmg += Parent.Skill.CurrentSelectWeapon == F_WeaponType.Charge && Parent.Skill.IsChargeMaxTick ? 
                             (short)(Dmg * ((IContainerCalcParent)Parent.Skill).Get_AbilityValue(E_AbilityType.Weapon_Charge_AddOverchargeDam)) : (short)0;
@@ -820,11 +820,11 @@ namespace PM_Data
                 return _OriginValue;
 
             // 54000 * 1.2 , 54000 * 1.00000002
-            int Rate = (int)((GlobalAddCollectCrystalRate + 1) * 10000); // <- 퍼센트 구조 : 소숫점 4자리
+            int Rate = (int)((GlobalAddCollectCrystalRate + 1) * G_ConstValue.PrecisionDotTwo); // <- 퍼센트 구조 : 소숫점 4자리
 
             // 원래 룰 : value * ((rate + 1)/10000)
             // 바꾼룰 : value * (rate + 10000) / 10000
-            return _OriginValue * Rate / 10000; // 55,240 (퍼 값이 더해진 크리스탈 연산)
+            return _OriginValue * Rate / G_ConstValue.PrecisionDotTwo; // 55,240 (퍼 값이 더해진 크리스탈 연산)
         }
 
         public float Set_ConvertReduceCollectCrystalTime(float _OriginValue)
@@ -838,9 +838,9 @@ namespace PM_Data
             if (GlobalReduceCollectCrystalTimeRate <= 0)
                 return _OriginValue;
 
-            int Rate = (int)((GlobalReduceCollectCrystalTimeRate) * 10000); // <- 퍼센트 구조 : 소숫점 4자리
+            int Rate = (int)((GlobalReduceCollectCrystalTimeRate) * G_ConstValue.PrecisionDotTwo); // <- 퍼센트 구조 : 소숫점 4자리
 
-            return _OriginValue + _OriginValue * Rate / 10000;
+            return _OriginValue + _OriginValue * Rate / G_ConstValue.PrecisionDotTwo;
         }
 
         public float Set_ConvertBoostAddedTime(float _OriginTime)
@@ -859,9 +859,9 @@ namespace PM_Data
             if (GlobalReduceLvUpCostRate <= 0)
                 return _OriginValue;
 
-            int Rate = (int)((GlobalReduceLvUpCostRate) * 10000); // <- 퍼센트 구조 : 소숫점 4자리
+            int Rate = (int)((GlobalReduceLvUpCostRate) * G_ConstValue.PrecisionDotTwo); // <- 퍼센트 구조 : 소숫점 4자리
             
-            return _OriginValue - _OriginValue * Rate / 10000;
+            return _OriginValue - _OriginValue * Rate / G_ConstValue.PrecisionDotTwo;
         }
     }
     #endregion
@@ -898,9 +898,9 @@ namespace PM_Data
 
         public BigInteger Set_ConvertManagerLvUpCost(BigInteger _LvUpCost)
         {
-            int Rate = (int)((ManagerCostDown) * 10000); // <- 퍼센트 구조 : 소숫점 4자리
+            int Rate = (int)((ManagerCostDown) * G_ConstValue.PrecisionDotTwo); // <- 퍼센트 구조 : 소숫점 4자리
 
-            return _LvUpCost - _LvUpCost * Rate / 10000; 
+            return _LvUpCost - _LvUpCost * Rate / G_ConstValue.PrecisionDotTwo; 
         }
     }
     #endregion

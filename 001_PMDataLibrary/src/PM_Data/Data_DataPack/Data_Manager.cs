@@ -238,27 +238,27 @@ namespace PM_Data
 
                     if (0 < modWidth)
                     {
-                        ulong percentNum = (ulong)(Math.Pow(CostPercent, width) * 1000);
+                        ulong percentNum = (ulong)(Math.Pow(CostPercent, width) * G_ConstValue.Precision);
                         if (modWidth < 2)
-                            startCost = startCost * (BigInteger)percentNum / 1000;
+                            startCost = startCost * (BigInteger)percentNum / G_ConstValue.Precision;
                         else
                         {
                             BigInteger modPercentNum = (BigInteger)percentNum;
                             modPercentNum = modPercentNum.Pow(modWidth);
-                            BigInteger modWidthNum = (BigInteger)1000;
+                            BigInteger modWidthNum = G_ConstValue.Precision;
                             modWidthNum = modWidthNum.Pow(modWidth);
                             startCost = startCost * modPercentNum / modWidthNum;
                         }
                     }
                     if (0 < modOver)
                     {
-                        startCost *= (BigInteger)(ulong)(Math.Pow(CostPercent, modOver) * 1000);
-                        startCost /= 1000;
+                        startCost *= (BigInteger)(ulong)(Math.Pow(CostPercent, modOver) * G_ConstValue.Precision);
+                        startCost /= G_ConstValue.Precision;
                     }
                     if (0 < Global.Manager.ManagerCostDown)
                     {
-                        startCost *= (BigInteger)(ulong)((1 - Global.Manager.ManagerCostDown) * 1000);
-                        startCost /= 1000;
+                        startCost *= (BigInteger)(ulong)((1 - Global.Manager.ManagerCostDown) * G_ConstValue.Precision);
+                        startCost /= G_ConstValue.Precision;
                     }
                     LevelUpCost = startCost;
                     break;
@@ -273,8 +273,8 @@ namespace PM_Data
                 float manaCost = 1 - Global.Manager.ManagerCostDown;
                 if (manaCost < 0)
                     manaCost = 0;
-                LevelUpGasCost *= (BigInteger)(ulong)(manaCost * 1000);
-                LevelUpGasCost /= 1000;
+                LevelUpGasCost *= (BigInteger)(ulong)(manaCost * G_ConstValue.Precision);
+                LevelUpGasCost /= G_ConstValue.Precision;
             }
             return LevelUpGasCost;
         }

@@ -370,9 +370,9 @@ namespace PM_Data
 
 
 
-            if (200 < CollectMinTimeMultiple_ExpOnly) CollectMinTimeMultiple_ExpOnly = 200;
+            if (G_ConstValue.MinTimeMultiple < CollectMinTimeMultiple_ExpOnly) CollectMinTimeMultiple_ExpOnly = G_ConstValue.MinTimeMultiple;
 
-            if (200 < CollectMinTimeMultiple) CollectMinTimeMultiple = 200;
+            if (G_ConstValue.MinTimeMultiple < CollectMinTimeMultiple) CollectMinTimeMultiple = G_ConstValue.MinTimeMultiple;
         }
 
         public void UpdateCollectCrystal()
@@ -401,8 +401,8 @@ namespace PM_Data
             
             StartCrystal = Global.Planet.Set_ConvertAddCollectCrystalRate(StartCrystal);
 
-            NowCollectCrystal_1st =  StartCrystal + CollectCrystal * ((PlanetLevel / 100) * 1000) / 1000;
-            NowCollectCrystal_Origin = NowCollectCrystal_1st * (BigInteger)(CollectMinTimeMultiple * 1000) / 1000;
+            NowCollectCrystal_1st =  StartCrystal + CollectCrystal * ((PlanetLevel / 100) * G_ConstValue.Precision) / G_ConstValue.Precision;
+            NowCollectCrystal_Origin = NowCollectCrystal_1st * (BigInteger)(CollectMinTimeMultiple * G_ConstValue.Precision) / G_ConstValue.Precision;
 
 
 
@@ -414,9 +414,9 @@ namespace PM_Data
             // 도감 관련
             if (Manager == null)
             {
-                NowCollectCrystal_ExpOnly = NowCollectCrystal_1st * (BigInteger)((AddBuffFactor * CollectMinTimeMultiple_ExpOnly) * 1000.0f) / 1000;
-                NowCollectCrystal = NowCollectCrystal_1st * (BigInteger)((AddBuffFactor * CollectMinTimeMultiple) * 1000.0f) / 1000;
-                NowCollectCrystal_1st = NowCollectCrystal_1st * (BigInteger)((AddBuffFactor) * 1000.0f) / 1000;
+                NowCollectCrystal_ExpOnly = NowCollectCrystal_1st * (BigInteger)((AddBuffFactor * CollectMinTimeMultiple_ExpOnly) * G_ConstValue.Precision) / G_ConstValue.Precision;
+                NowCollectCrystal = NowCollectCrystal_1st * (BigInteger)((AddBuffFactor * CollectMinTimeMultiple) * G_ConstValue.Precision) / G_ConstValue.Precision;
+                NowCollectCrystal_1st = NowCollectCrystal_1st * (BigInteger)((AddBuffFactor) * G_ConstValue.Precision) / G_ConstValue.Precision;
             }
                 
             else
@@ -427,15 +427,15 @@ namespace PM_Data
                 var ReducePercent = AddPercent;
                 
 
-                NowCollectCrystal_ExpOnly = NowCollectCrystal_1st * (BigInteger)((ReducePercent * CollectMinTimeMultiple_ExpOnly) * 1000.0f) / 1000;
-                NowCollectCrystal = NowCollectCrystal_1st * (BigInteger)((AddPercent * CollectMinTimeMultiple) * 1000.0f) / 1000;
-                NowCollectCrystal_1st = NowCollectCrystal_1st * (BigInteger)((AddPercent) * 1000.0f) / 1000;
+                NowCollectCrystal_ExpOnly = NowCollectCrystal_1st * (BigInteger)((ReducePercent * CollectMinTimeMultiple_ExpOnly) * G_ConstValue.Precision) / G_ConstValue.Precision;
+                NowCollectCrystal = NowCollectCrystal_1st * (BigInteger)((AddPercent * CollectMinTimeMultiple) * G_ConstValue.Precision) / G_ConstValue.Precision;
+                NowCollectCrystal_1st = NowCollectCrystal_1st * (BigInteger)((AddPercent) * G_ConstValue.Precision) / G_ConstValue.Precision;
 
                 // 최소시간 만든 도감 보유 시 초당 수익으로 바꿔주기
                 if (Manager.IsMinTimeCollect)
                 {
-                    NowCollectCrystal_ExpOnly = NowCollectCrystal_ExpOnly * 1000 / (BigInteger)(NowCollectTimeInterval_ExpOnlyOrigin * 1000);
-                    NowCollectCrystal = NowCollectCrystal * 1000 / (BigInteger)(NowCollectTimeInterval_Origin * 1000);
+                    NowCollectCrystal_ExpOnly = NowCollectCrystal_ExpOnly * G_ConstValue.Precision / (BigInteger)(NowCollectTimeInterval_ExpOnlyOrigin * G_ConstValue.Precision);
+                    NowCollectCrystal = NowCollectCrystal * G_ConstValue.Precision / (BigInteger)(NowCollectTimeInterval_Origin * G_ConstValue.Precision);
                 }
             }
 
@@ -525,22 +525,22 @@ namespace PM_Data
 
             if (0 < modGrade)
             {
-                ulong percentNum = (ulong)(System.Math.Pow((float)UpgradeCostPercent, gradeLv - fiftyLevelSteps) * 1000.0);
+                ulong percentNum = (ulong)(System.Math.Pow((float)UpgradeCostPercent, gradeLv - fiftyLevelSteps) * G_ConstValue.Precision);
 
                 if (modGrade < 2)
-                    dLvUpCost = dLvUpCost * (BigInteger)percentNum / (BigInteger)1000;
+                    dLvUpCost = dLvUpCost * (BigInteger)percentNum / G_ConstValue.Precision;
                 else
                 {
                     BigInteger modPercentNum = (BigInteger)percentNum;
                     modPercentNum = modPercentNum.Pow(modGrade);
-                    BigInteger modGradeNum = (BigInteger)1000;
+                    BigInteger modGradeNum = G_ConstValue.Precision;
                     modGradeNum = modGradeNum.Pow(modGrade);
                     dLvUpCost = (dLvUpCost * modPercentNum) / modGradeNum;
                 }           
             }
             if (0 < modOver)
             {
-                dLvUpCost = dLvUpCost * (BigInteger)(ulong)((System.Math.Pow((float)UpgradeCostPercent, modOver - fiftyLevelSteps)) * 1000) / 1000;
+                dLvUpCost = dLvUpCost * (BigInteger)(ulong)((System.Math.Pow((float)UpgradeCostPercent, modOver - fiftyLevelSteps)) * G_ConstValue.Precision) / G_ConstValue.Precision;
             }
 
             if (Manager != null)

@@ -38,7 +38,7 @@ namespace PM_Data
             }
         }
 
-        public DataKit.MaskInt MaxCube = 99999;
+        public DataKit.MaskInt MaxCube = G_ConstValue.MaxCube;
 
         public System.Action GasUpdate;
         public System.Action CubeUpdate;
