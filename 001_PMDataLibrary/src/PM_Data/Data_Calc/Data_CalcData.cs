@@ -829,8 +829,7 @@ namespace PM_Data
 
         public float Set_ConvertReduceCollectCrystalTime(float _OriginValue)
         {
-            float CompareValue = _OriginValue * GlobalReduceCollectCrystalTimeRate;
-            return _OriginValue - CompareValue;
+            return _OriginValue - _OriginValue * GlobalReduceCollectCrystalTimeRate;
         }
 
         public BigInteger Set_InsteadReduceTimeToAddCrystal(BigInteger _OriginValue)
@@ -850,8 +849,7 @@ namespace PM_Data
 
         public float Set_ConvertAddedBuffPercent(float _OriginValue)
         {
-            float AddedPercent = _OriginValue + GlobalAddBuffCollectRate;
-            return AddedPercent;
+            return _OriginValue + GlobalAddBuffCollectRate;
         }
 
         public BigInteger Set_ConvertReduceLvUpCost(BigInteger _OriginValue)

@@ -10,7 +10,7 @@ namespace PM_Data
         public MaskInt Key_TextName;
         public MaskInt Key_TextDesc;
         public MaskBool Unlock;
-        public BigInteger UnlockCost = (BigInteger)0;
+        public BigInteger UnlockCost = 0;
         public Action OnUpdateCollectCrystal;
         public Action OnUpdateCollectTimeInterval;
         /// <summary> System > Galaxy(After) 4000x 단축 체크 </summary>

@@ -39,7 +39,7 @@ namespace PM_Data
             _SkillBase = packet.SkillBase;
             _SkillPercent = packet.SkillPercent;
             SkillPercent = _SkillBase + _SkillPercent;
-            LevelUpCost = (BigInteger)0;
+            LevelUpCost = 0;
             LevelUpCostType = E_CostType.Cube;
         }
 

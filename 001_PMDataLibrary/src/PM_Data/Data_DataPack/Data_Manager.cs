@@ -6,13 +6,13 @@ namespace PM_Data
 {
     public class Data_Manager : Data_ManagerInfo
     {
-        public BigInteger Level01UpCost_Cry = (BigInteger)0;
-        public BigInteger Level06UpCost_Cry = (BigInteger)0;
-        public BigInteger Level11UpCost_Cry = (BigInteger)0;
-        public BigInteger Level16UpCost_Cry = (BigInteger)0;
-        public BigInteger Level05UpCost_Gas = (BigInteger)0;
-        public BigInteger Level10UpCost_Gas = (BigInteger)0;
-        public BigInteger Level15UpCost_Gas = (BigInteger)0;
+        public BigInteger Level01UpCost_Cry = 0;
+        public BigInteger Level06UpCost_Cry = 0;
+        public BigInteger Level11UpCost_Cry = 0;
+        public BigInteger Level16UpCost_Cry = 0;
+        public BigInteger Level05UpCost_Gas = 0;
+        public BigInteger Level10UpCost_Gas = 0;
+        public BigInteger Level15UpCost_Gas = 0;
         public MaskInt Key_Planet;
         public MaskInt Key_TextDesc01;
         public MaskInt Key_TextDesc02;
@@ -57,7 +57,7 @@ namespace PM_Data
             _CollectCrystalBase = packet.SkillBase;
             _CollectCrystalPercent = packet.SkillPercent;
             CollectCrystalPercent = 1 + _CollectCrystalBase;
-            LevelUpCost = (BigInteger)0;
+            LevelUpCost = 0;
             LevelUpCostType = E_CostType.Crystal;
 
             if (0 < Key_Planet)

@@ -22,7 +22,7 @@ namespace PM_Data
         public MaskFloat CostPercent;
         public MaskInt MaxLevel;
         public MaskInt Key_SelectCostume = 1;
-        public BigInteger UnlockCost = (BigInteger)0;
+        public BigInteger UnlockCost = 0;
         private MaskBool _Unlock;
         public MaskInt TopLevel; // 달성 업적 > 매니저 Lv.?? 달성, 출몰 매니저(최대 매니저 레벨) 업적
         public MaskFloat TotalDisplayTime; // 달성 업적 > 추가 업적 - 3. 영웅출몰 업적(+출몰 매니저 업적 포함)
