@@ -17,8 +17,8 @@ namespace DataKit
         Union_2byte Solt;
         bool _Changed;
         public bool Changed { get { UnMasking(); return _Changed; } private set { _Changed = value; } }
-        public static short MaxValue { get { return 32767; } }
-        public static short MinValue { get { return -32768; } }
+        public static short MaxValue { get { return short.MaxValue; } }
+        public static short MinValue { get { return short.MinValue; } }
 
         #endregion
 

@@ -334,7 +334,7 @@ namespace PM_Data
 
         public void AddAmmo(short value)
         {
-            Ammo = SumShort(Ammo, value, 32767);
+            Ammo = SumShort(Ammo, value, short.MaxValue);
         }
 
         public void AddAmmo_IgnoreMaxValue(short value)
@@ -390,7 +390,7 @@ namespace PM_Data
 
         public void Store_AmmoFullCharge()
         {
-            Ammo = SumShort(Ammo, MaxAmmo, 32767);
+            Ammo = SumShort(Ammo, MaxAmmo, short.MaxValue);
         }
 
         public void Init_BattleValues()
@@ -424,8 +424,8 @@ namespace PM_Data
         {
             int Value = Value01 + Value02;
 
-            if (32767 < Value)
-                Value = 32767;
+            if (short.MaxValue < Value)
+                Value = short.MaxValue;
             else if (Value < 0)
                 Value = 0;
 

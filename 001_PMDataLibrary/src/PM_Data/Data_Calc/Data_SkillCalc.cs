@@ -73,15 +73,15 @@ namespace PM_Data
         /// <summary> (Calc/value) 무기별 재계산된 정보를 담고 있는 Dictionary - Table Weapon PK(WeaponType) : Class Data_Weapon </summary>
         private Dictionary<F_WeaponType, Data_Weapon> DicWeaponInfo = new Dictionary<F_WeaponType, Data_Weapon>();
 
-        /// <summary> 주어진 AblityType이 현재 선택가능한 무기가 맞는지 체크하는 함수입니다 </summary>
-        public bool IsChoiceableWeapon(F_WeaponType _AbilityType) { return ((ChoiceableWeapon & _AbilityType) == _AbilityType); }
+        /// <summary> 주어진 WeaponType이 현재 선택가능한 무기가 맞는지 체크하는 함수입니다 </summary>
+        public bool IsChoiceableWeapon(F_WeaponType _WeaponType) { return ((ChoiceableWeapon & _WeaponType) == _WeaponType); }
         /// <summary> 주어진 카테고리에 투자된 전체 스킬 레벨 값을 돌려줍니다 </summary>
         public int Get_CategoryTotalSkillLv(byte _CategoryIDX) { return DicSkillCategoryTotalLv.ContainsKey(_CategoryIDX) == false ? 0 : DicSkillCategoryTotalLv[_CategoryIDX]; }
         /// <summary> (calc) 캐쉬되어있는 Ability 정보를 받아서 돌려주는 함수입니다 </summary>
         public MaskFloat Get_AbilityValue(F_WeaponType _WeaponType)
         {
             E_AbilityType abilityType = Get_WeaponTypeToAbilityType(_WeaponType);
-            return DicAbilityCalced.ContainsKey(abilityType) ? (MaskFloat)DicAbilityCalced[abilityType] : (MaskFloat)0.0000f;
+            return DicAbilityCalced.ContainsKey(abilityType) ? DicAbilityCalced[abilityType] : 0.0000f;
         }
         /// <summary> 캐쉬되어있는 무기정보를 돌려주는 함수입니다 </summary>
         public Data_Weapon Get_WeaponInfo(F_WeaponType _WeaponType)
