@@ -65,13 +65,11 @@ namespace PM_Data
 
         public float Get_ContainterAbilityValue(E_AbilityType _AbilityType)
         {
-            float ContainerValue =
+            return
                 Satellite.Get_AbilityValue(_AbilityType) +
                 ((IContainerCalcParent)Skill).Get_AbilityValue(_AbilityType) +
                 Manager.Get_AbilityValue(_AbilityType) + 
                 ShipGirl.Get_AbilityValue(_AbilityType);
-
-            return ContainerValue;
         }
 
         public void Calc_ContainerUpdateAbilityAll()
