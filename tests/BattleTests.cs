@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using PM_Data;
 using Xunit;
 
-// Jobs 9 to 11: battle, skills and weapons, goods and store flags
+// Battle, skills and weapons, goods and store flags
 public class BattleTests
 {
     readonly Data_GlobalCalc calc = new Data_GlobalCalc();
@@ -22,7 +22,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void Job9_DamageAmmoAndSpaceWork()
+    public void DamageAmmoAndSpaceWork()
     {
         calc.Set_Packet(new Packet_User_SpaceWork { LastAmmo = 10, SeasonID = 3, TotalScore = 500, CS_ETSec = 2.5f });
         Assert.Equal((10, 3, 500), ((int)space.LastAmmo, (int)space.SeasonID, (int)space.TotalScore));
@@ -67,7 +67,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void Job9_Job10_ChargeWeaponTicksAndOvercharge()
+    public void ChargeWeaponTicksAndOvercharge()
     {
         calc.Battle.Init_BattleValues();
         calc.Skill.OnUpdateAbility = type => type == E_AbilityType.Weapon_Charge_AddOverchargeDam ? 0.5f : 0f;
@@ -88,7 +88,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void Job10_SkillWeaponsAndCategoryTotals()
+    public void SkillWeaponsAndCategoryTotals()
     {
         foreach (var pair in new Dictionary<F_WeaponType, E_AbilityType> { { F_WeaponType.Normal, E_AbilityType.Weapon_Normal }, { F_WeaponType.Cluster, E_AbilityType.Weapon_Cluster }, { F_WeaponType.Charge, E_AbilityType.Weapon_Charge }, { F_WeaponType.Disruption, E_AbilityType.Weapon_Disruption }, { F_WeaponType.Rapid, E_AbilityType.Weapon_Rapid } })
         {
@@ -121,7 +121,7 @@ public class BattleTests
     }
 
     [Fact]
-    public void Job11_StoreFlagsDispatchResetClearAndSave()
+    public void StoreFlagsDispatchResetClearAndSave()
     {
         int crystalRate = 0, collectTime = 0;
         calc.Planet.After_UpdateCollectCrystalRate = () => crystalRate++;

@@ -3,11 +3,11 @@ using System.Linq;
 using DataKit;
 using Xunit;
 
-// Job 2: cube containers
+// Cube containers
 public class CubeTests
 {
     [Fact]
-    public void Job2_CubeDictionaryItemsAndGroups()
+    public void CubeDictionaryItemsAndGroups()
     {
         var cube = new CubeDictionary<int, string, string>();
         Assert.True(cube.AddItem(1, "a", "A1"));
@@ -33,7 +33,7 @@ public class CubeTests
     }
 
     [Fact]
-    public void Job2_SortedAndMenuContainersKeepKeyOrder()
+    public void SortedAndMenuContainersKeepKeyOrder()
     {
         Check(new CubeSortedDictionary<int, int, string>());
         Check(new CubeSortedList<int, int, string>());

@@ -3,7 +3,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Jobs 13 and 14: categorized logging and rich text, read from what the UnityEngine stand-in prints
+// Categorized logging and rich text, read from what the UnityEngine stand-in prints
 public class DebugTests
 {
     [Flags]
@@ -20,7 +20,7 @@ public class DebugTests
     }
 
     [Fact]
-    public void Job13_LogsByTypeAndForm()
+    public void LogsByTypeAndForm()
     {
         G_Debug.F_Category = ~0UL;
         var context = new UnityEngine.Object();
@@ -42,7 +42,7 @@ public class DebugTests
     }
 
     [Fact]
-    public void Job13_CategoryFilterColourAndPrefix()
+    public void CategoryFilterColourAndPrefix()
     {
         G_Debug.F_Category = ~0UL;
         G_Debug.SetPrefix(Category.Net, true);
@@ -75,7 +75,7 @@ public class DebugTests
     }
 
     [Fact]
-    public void Job14_RichText()
+    public void RichText()
     {
         Assert.Equal("<b>x</b>", Rich.B("x"));
         Assert.Equal("<i>x</i>", Rich.I("x"));

@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 using PM_Data;
 using Xunit;
 
-// Jobs 5 to 8: planet, manager, galaxy and global calculation, joined as the game joins them
+// Planet, manager, galaxy and global calculation, joined as the game joins them
 public class EconomyTests
 {
     readonly Data_GlobalCalc calc = new Data_GlobalCalc();
@@ -51,7 +51,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job5_PlanetLevelGivesTimeCrystalAndCost()
+    public void PlanetLevelGivesTimeCrystalAndCost()
     {
         Restore(1);
         Assert.True(planet.Unlock);
@@ -73,7 +73,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job5_CostGrowsAcrossAGrade()
+    public void CostGrowsAcrossAGrade()
     {
         var steep = NewPlanet<Data_Planet>(1.9f);
         steep.Unlock = true;
@@ -98,7 +98,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job5_ManagerLevelsCutPlanetCost()
+    public void ManagerLevelsCutPlanetCost()
     {
         Restore(10, 5);
         Assert.Equal("175", planet.NowUpgradeCost.ToString());
@@ -111,7 +111,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job5_LevelUpAndAdvantageRules()
+    public void LevelUpAndAdvantageRules()
     {
         Assert.False(planet.Get_LevelUpAble());
         Restore(49);
@@ -140,7 +140,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job5_Job6_SaveRestoredAndWrittenBackUnchanged()
+    public void SaveRestoredAndWrittenBackUnchanged()
     {
         var save = new Packet_User_GameInfo
         {
@@ -165,7 +165,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job6_ManagerLevelCostInCrystalGasAndCostDown()
+    public void ManagerLevelCostInCrystalGasAndCostDown()
     {
         Restore(10, 1);
         Assert.Equal(("114", E_CostType.Crystal), (manager.LevelUpCost.ToString(), manager.LevelUpCostType));
@@ -191,7 +191,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job6_CollectPercentDesirabilityAndHeart()
+    public void CollectPercentDesirabilityAndHeart()
     {
         Restore(10, 1);
         Assert.Equal(1.5f, (float)manager.CollectCrystalPercent);
@@ -223,7 +223,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job6_GlobalManagerSkillAndCubeCost()
+    public void GlobalManagerSkillAndCubeCost()
     {
         var global = new Data_GlobalManager { Global = calc };
         global.Set_Packet_Manager(new Packet_Manager { IDX = 90, Key_Planet = 2, Level01UpCost_Cry = "3", CostPercent = 2f, SkillBase = 0.01f, SkillPercent = 0.02f }, key => null);
@@ -239,7 +239,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job7_GalaxyWormholeAndSave()
+    public void GalaxyWormholeAndSave()
     {
         Restore(2);
         Assert.Null(galaxy.Get_Packet_User_Galaxy());
@@ -263,7 +263,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job8_GlobalCalcSumsAndDispatchesAbilities()
+    public void GlobalCalcSumsAndDispatchesAbilities()
     {
         calc.Satellite.OnUpdateAbility = type => type == E_AbilityType.Glo_CryCol_PerUp ? 0.1f : 0f;
         ((IContainerCalcParent)calc.Skill).OnUpdateAbility = type => type == E_AbilityType.Glo_CryCol_PerUp ? 0.2f : 0f;
@@ -290,7 +290,7 @@ public class EconomyTests
     }
 
     [Fact]
-    public void Job8_Conversions()
+    public void PlanetCalcConversions()
     {
         calc.Planet.OnAddCollectCrystalRate = () => 0.2f;
         calc.Planet.OnReduceCollectCryStalTimeRate = () => 0.25f;

@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 using PM_Data;
 using Xunit;
 
-// Job 4: game table to data
+// Game table to data
 public class GameTableTests
 {
     const string Table = """
@@ -42,7 +42,7 @@ public class GameTableTests
     """;
 
     [Fact]
-    public void Job4_GameTableIntoDataClasses()
+    public void GameTableIntoDataClasses()
     {
         var table = JsonConvert.DeserializeObject<Ack_GameTable>(Table);
 

@@ -2,11 +2,11 @@ using System.Reflection;
 using DataKit;
 using Xunit;
 
-// Job 1: masked values
+// Masked values
 public class MaskTests
 {
     [Fact]
-    public void Job1_MaskedValuesGiveBackComputeAndCompare()
+    public void MaskedValuesGiveBackComputeAndCompare()
     {
         MaskInt i = 7;
         MaskShort s = 3;
@@ -35,7 +35,7 @@ public class MaskTests
     }
 
     [Fact]
-    public void Job1_TamperedValuesReportChanged()
+    public void TamperedValuesReportChanged()
     {
         Assert.False(new MaskInt(42).Changed);
         Assert.False(new MaskDouble(4.2).Changed);

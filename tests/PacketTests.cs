@@ -7,11 +7,11 @@ using Newtonsoft.Json;
 using PM_Data;
 using Xunit;
 
-// Job 3: server packets
+// Server packets
 public class PacketTests
 {
     [Fact]
-    public void Job3_EveryPacketTypeSurvivesJsonRoundTrip()
+    public void EveryPacketTypeSurvivesJsonRoundTrip()
     {
         var types = typeof(Req_UserWork).Assembly.GetTypes()
             .Where(t => t.IsClass && !t.IsAbstract && t.IsPublic && (t.Name.StartsWith("Req_") || t.Name.StartsWith("Ack_") || t.Name.StartsWith("Packet_")))
@@ -28,7 +28,7 @@ public class PacketTests
     }
 
     [Fact]
-    public void Job3_ShortNamesAndReqLogFields()
+    public void ShortNamesAndReqLogFields()
     {
         var log = new Req_Log { OS = "Android", Model = "Pixel", Memory = 4096, LogType = E_LogType.Exception, Message = "boom", StackTrace = "at Main", Key_User = "u1" };
         string json = JsonConvert.SerializeObject(log);
@@ -42,7 +42,7 @@ public class PacketTests
     }
 
     [Fact]
-    public void Job3_UserInfoLoginAndUserWork()
+    public void UserInfoLoginAndUserWork()
     {
         var info = new User_Info { UserWork = new Req_UserWork { Platform = E_Platform.IOS, ClientVersion = "1.2" }, Account = new Packet_UserData() };
         Assert.False(info.IsLogined);

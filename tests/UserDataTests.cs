@@ -4,7 +4,7 @@ using Newtonsoft.Json;
 using PM_Data;
 using Xunit;
 
-// Job 12: user data
+// User data
 public class UserDataTests
 {
     static readonly DateTime Utc = new DateTime(2026, 3, 1, 20, 0, 0, DateTimeKind.Utc);
@@ -12,7 +12,7 @@ public class UserDataTests
     static readonly DateTime ServerTime = new DateTime(2026, 3, 2, 5, 0, 0);
 
     [Fact]
-    public void Job12_GoodsStringsCapsAndEvents()
+    public void GoodsStringsCapsAndEvents()
     {
         var goods = new User_Goods();
         var packet = new Packet_User_Goods { Crystal = "123456789012345678901234567890", GasMileage = "77", GasCollect = "88", Gas = "99", Cube = 5, Point = 6 };
@@ -47,7 +47,7 @@ public class UserDataTests
     }
 
     [Fact]
-    public void Job12_CharacterTouchCountsCapped()
+    public void CharacterTouchCountsCapped()
     {
         var character = new User_Character();
         character.Set_Packet(new Packet_User_Character { Touch_Head = int.MaxValue, Touch_Face = 5, Touch_Breast = 5, Touch_Body = int.MaxValue - 1 });
@@ -60,7 +60,7 @@ public class UserDataTests
     }
 
     [Fact]
-    public void Job12_TimesMovedToServerZone()
+    public void TimesMovedToServerZone()
     {
         var box = new User_PostBox();
         box.Set_Packet(JsonConvert.DeserializeObject<Packet_User_PostBox>("{\"a\":9,\"d\":3,\"f\":\"5000000000000\",\"g\":\"2026-03-01T20:00:00Z\",\"h\":null}"));
@@ -87,7 +87,7 @@ public class UserDataTests
     }
 
     [Fact]
-    public void Job12_UserRecordsFromPacketsAndBack()
+    public void UserRecordsFromPacketsAndBack()
     {
         var achieve = new User_Achieve();
         achieve.Set_Packet(new Packet_User_Achieve { Key_Achieve = 3, IsClear = true });
