@@ -79,20 +79,19 @@ namespace DataKit
 				IsInit = true;
 			}
 
-			Union_4byte VA = new Union_4byte ();
+			Union_4byte Temp = new Union_4byte ();
 
-			VA._s2 = IValue01._s2;
-			VA._s0 = IValue02._s2;
+			Temp._s2 = IValue01._s2;
+			Temp._s0 = IValue02._s2;
 
-			var r_01 = (VA.m_int - Solt.m_short << 1);
+			var r_01 = (Temp.m_int - Solt.m_short << 1);
 
-			VA._s2 = IValue01._s0;
-			VA._s0 = IValue02._s0;
+			Temp._s2 = IValue01._s0;
+			Temp._s0 = IValue02._s0;
 
-			var r_02 = ~(VA.m_int + Solt.m_short << 1);
+			var r_02 = ~(Temp.m_int + Solt.m_short << 1);
 
-			var Slotbit1 = Solt.m_ushort & 0x4000;
-			if (Slotbit1 == 0x4000)
+			if ((Solt.m_ushort & 0x4000) == 0x4000)
 			{
 				r_01 |= 1;
 				r_02 |= 1;

@@ -854,7 +854,7 @@ namespace DataKit
             short TempValue02 = (short)~((IValue03.m_short + Solt.m_short) << 1);
             if ((Solt.m_ushort & 0b100_0000_0000_0000) == 0b100_0000_0000_0000)
             {
-                TempValue01 |= (short)0b01;
+                TempValue01 |= 0b01;
                 TempValue02 |= 0b01;
             }
             else
