@@ -26,6 +26,7 @@ public class BattleTests
     {
         calc.Set_Packet(new Packet_User_SpaceWork { LastAmmo = 10, SeasonID = 3, TotalScore = 500, CS_ETSec = 2.5f });
         Assert.Equal((10, 3, 500), ((int)space.LastAmmo, (int)space.SeasonID, (int)space.TotalScore));
+        Assert.Equal(2.5f, calc.Battle.CS_ETsec);
         calc.Battle.Init_BattleValues();
         calc.Skill.Set_UpdateCurrentWeaponInfo(F_WeaponType.Normal);
 
@@ -55,6 +56,8 @@ public class BattleTests
         calc.Battle.Store_1100003_ETSec = 9f;
         Assert.Equal(9f, (float)store.Approval1100003_ETSec);
         calc.Battle.Store_SetBuffForce(0);
+        Assert.Equal((false, (short)100), ((bool)store.IsStore_1100003, calc.Battle.Force));
+        calc.Battle.Store_SetBuffForce(-5);
         Assert.Equal((false, (short)100), ((bool)store.IsStore_1100003, calc.Battle.Force));
 
         space.LastAmmo = 3;

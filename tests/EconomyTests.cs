@@ -134,6 +134,7 @@ public class EconomyTests
         string before = planet.NowCollectCrystal.ToString();
         planet.AdvantageLevel = 1;
         Assert.Equal((1, 2), (planet.AdvantageLevel, (int)planet.AchieveAdvantage));
+        Assert.Equal(6, planet.Get_Advantage(3));
         Assert.NotEqual(before, planet.NowCollectCrystal.ToString());
         planet.AdvantageLevel = 2;
         Assert.Equal(1, planet.AdvantageLevel);

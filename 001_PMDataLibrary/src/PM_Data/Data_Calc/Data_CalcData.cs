@@ -262,7 +262,7 @@ namespace PM_Data
         {
             get
             {
-                return (short)
+                return (float)
                     (UserSpaceInfo == null ?
                     0 : UserSpaceInfo.CS_ETSec);
             }
@@ -350,7 +350,8 @@ namespace PM_Data
                     StoreBuffForce = 0;
                     IsStore_1100003 = false;
                 }
-                StoreBuffForce = value;
+                else
+                    StoreBuffForce = value;
                 Set_ForceUpdate();
             }
         }

@@ -251,7 +251,7 @@ namespace PM_Data
         // 업적 레벨 배율 구하기
         public int Get_Advantage(int AdvantageLv)
         {
-            if (AdvantageLevel < 1)
+            if (AdvantageLv < 1)
                 return 0;
 
             int idx = AdvantageLv - 1;
@@ -260,7 +260,7 @@ namespace PM_Data
 
             for (int i = 0; i < v1; ++i)
             {
-                adv += ((idx < (10 * (i + 1))) ? (AdvantageLevel - (10 * i)) : 10) * (2 + i);
+                adv += ((idx < (10 * (i + 1))) ? (AdvantageLv - (10 * i)) : 10) * (2 + i);
             }
 
 
